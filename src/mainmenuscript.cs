@@ -34,9 +34,9 @@ public class mainmenuscript : MonoBehaviour {
 		
 		Quit.SetActive (false);
 		
-		// Music starts regardless of GameMusic; the Update check only swaps the toggle icons, not
-		// playback.
-		this.GetComponent<AudioSource>().Play ();
+		// Music starts only while GameMusic is 1; the logo scene sets it to 1 at every launch.
+		if (PlayerPrefs.GetInt ("GameMusic") == 1)
+			this.GetComponent<AudioSource>().Play ();
 		
 		
 		AdsManager.ShowBanner ();
