@@ -73,7 +73,7 @@ public class LevelSelection : MonoBehaviour {
 		// Update is called once per frame
 		void Update () {
 		// Runs every frame, logging the current level continuously.
-		MonoBehaviour.print ("Current Level : " + PlayerPrefs.GetInt ("curLvl"));
+		print ("Current Level : " + PlayerPrefs.GetInt ("curLvl"));
 
 		//Code for back button
 

@@ -26,7 +26,7 @@ public class animationn : MonoBehaviour {
 		void Update () {
 	
 		// Set every frame to keep the screen from dimming during the animation.
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 	}
 		void playsecond(){

@@ -36,7 +36,7 @@ public class mainmenuscript : MonoBehaviour {
 		
 		// Music starts only while GameMusic is 1; the logo scene sets it to 1 at every launch.
 		if (PlayerPrefs.GetInt ("GameMusic") == 1)
-			this.GetComponent<AudioSource>().Play ();
+			GetComponent<AudioSource>().Play ();
 		
 		
 		AdsManager.ShowBanner ();
@@ -46,7 +46,7 @@ public class mainmenuscript : MonoBehaviour {
 	void Update () {
 		//Code for back button on android Phone.
 
-		if ((Input.GetKeyUp(KeyCode.Escape))) {
+		if (Input.GetKeyUp(KeyCode.Escape)) {
 			MainMenu.SetActive(false);
 			Quit.SetActive(true);
 			PlaySelection.SetActive(false);
@@ -58,7 +58,7 @@ public class mainmenuscript : MonoBehaviour {
 		// SounddOff or back.
 		if (PlayerPrefs.GetInt ("GameMusic") == 0) {
 
-			MonoBehaviour.print ("value is " + PlayerPrefs.GetInt ("GameMusic"));
+			print ("value is " + PlayerPrefs.GetInt ("GameMusic"));
 			SoundOFF.SetActive (true);
 			SoundON.SetActive (false);
 		} 
