@@ -127,8 +127,8 @@ public class mainmenuscript : MonoBehaviour {
 		public void Arcade(){
 
 				// Key "1" marks the first level unlocked; it is set only if not already set.
-				if (PlayerPrefs.GetInt (1.ToString ()) == 0) {
-					PlayerPrefs.SetInt (1.ToString (), 1);
+				if (PlayerPrefs.GetInt ("1") == 0) {
+					PlayerPrefs.SetInt ("1", 1);
 				}
 
 		PlayerPrefs.SetInt ("GameType", 3);
